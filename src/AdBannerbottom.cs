@@ -5,6 +5,8 @@ using UnityEngine;
 /// </summary>
 public class AdBannerbottom:MonoBehaviour 
 {
+    BannerView bannerView2;
+
     void Start()
     {
         showBannerAd();
@@ -18,7 +20,7 @@ public class AdBannerbottom:MonoBehaviour
         AdPosition ad_position2 = AdPosition.Bottom;
         // SmartBanner sizes the banner to the screen width, and AdPosition.Bottom anchors it to
         // the bottom edge.
-        BannerView bannerView2 = new BannerView(ad_banner, AdSize.SmartBanner, ad_position2);
+        bannerView2 = new BannerView(ad_banner, AdSize.SmartBanner, ad_position2);
 
 
         bannerView2.LoadAd(request);
@@ -37,5 +39,10 @@ public class AdBannerbottom:MonoBehaviour
     void Update()
     {
 
+    }
+
+    void OnDestroy()
+    {
+        bannerView2.Destroy();
     }
 }

@@ -5,6 +5,8 @@ using UnityEngine;
 /// </summary>
 public class AdBannertop:MonoBehaviour 
 {
+    BannerView bannerView;
+
     void Start()
     {
         showBannerAd();
@@ -16,7 +18,7 @@ public class AdBannertop:MonoBehaviour
 		AdRequest request = new AdRequest.Builder().AddTestDevice(AdRequest.TestDeviceSimulator).AddTestDevice("TEST_DEVICE_ID").Build();
            // This uses the same request as the bottom banner. Only the position differs.
            AdPosition ad_position = AdPosition.Top;
-        BannerView bannerView = new BannerView(ad_banner, AdSize.SmartBanner, ad_position);
+        bannerView = new BannerView(ad_banner, AdSize.SmartBanner, ad_position);
 
         bannerView.LoadAd(request);
 
@@ -34,5 +36,10 @@ public class AdBannertop:MonoBehaviour
     void Update()
     {
 
+    }
+
+    void OnDestroy()
+    {
+        bannerView.Destroy();
     }
 }

@@ -35,6 +35,7 @@ public class AdRequest
 
 public class BannerView
 {
+    public static int shown;
     string ad;
 
     public BannerView(string adUnitId, AdSize size, AdPosition position)
@@ -44,7 +45,13 @@ public class BannerView
 
     public void LoadAd(AdRequest request)
     {
+        shown++;
         Debug.Log(ad);
+    }
+
+    public void Destroy()
+    {
+        shown--;
     }
 }
 

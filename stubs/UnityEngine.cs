@@ -16,7 +16,7 @@ public static class Time
 
 public static class Debug
 {
-    public static List<string> log = new List<string>();
+    public static List<string> log = new();
 
     public static void Log(object message)
     {
@@ -41,7 +41,7 @@ public class Transform : Component
 
 public class GameObject
 {
-    internal List<Component> components = new List<Component>();
+    internal List<Component> components = new();
     public Transform transform;
     public bool activeSelf = true;
 
@@ -85,11 +85,12 @@ public class MonoBehaviour : Component
 
 public static class PlayerLoop
 {
-    internal static List<MonoBehaviour> behaviours = new List<MonoBehaviour>();
+    internal static List<MonoBehaviour> behaviours = new();
     internal static List<(MonoBehaviour behaviour, string methodName, float at)> invokes = new();
 
     public static void Clear()
     {
+        behaviours.ForEach(behaviour => behaviour.Call("OnDestroy"));
         behaviours.Clear();
         invokes.Clear();
         Debug.log.Clear();

@@ -20,6 +20,8 @@ public class Tests
         Assert.Equal(2, Debug.log.Count);
         Assert.EndsWith("SmartBanner banner at Top", Debug.log[0]);
         Assert.EndsWith("SmartBanner banner at Bottom", Debug.log[1]);
+        PlayerLoop.Clear();
+        Assert.Equal(0, BannerView.shown);
     }
 
     [Fact]
