@@ -37,9 +37,8 @@ public class AdScriptinterstitial : MonoBehaviour {
     {
         string adUnitId = "ca-app-pub-0000000000000000/0000000000";
         // Instantiate an interstitial.
-        string adUnitId2 = adUnitId; 
 
-        this.interstitial = new InterstitialAd(adUnitId2);
+        this.interstitial = new InterstitialAd(adUnitId);
         AdRequest request = new AdRequest.Builder()
                 .AddTestDevice("SIMULATOR")
                 .AddTestDevice("TEST_DEVICE_ID")
