@@ -5,7 +5,7 @@ using UnityEngine;
 /// </summary>
 public class AdBannerbottom:MonoBehaviour 
 {
-    BannerView bannerView2;
+    BannerView bannerView;
 
     void Start()
     {
@@ -17,13 +17,13 @@ public class AdBannerbottom:MonoBehaviour
         string ad_banner = "ca-app-pub-0000000000000000/0000000000";
         AdRequest request = new AdRequest.Builder().AddTestDevice(AdRequest.TestDeviceSimulator).AddTestDevice("TEST_DEVICE_ID").Build();
 
-        AdPosition ad_position2 = AdPosition.Bottom;
+        AdPosition ad_position = AdPosition.Bottom;
         // SmartBanner sizes the banner to the screen width, and AdPosition.Bottom anchors it to
         // the bottom edge.
-        bannerView2 = new BannerView(ad_banner, AdSize.SmartBanner, ad_position2);
+        bannerView = new BannerView(ad_banner, AdSize.SmartBanner, ad_position);
 
 
-        bannerView2.LoadAd(request);
+        bannerView.LoadAd(request);
 
 
 
@@ -43,6 +43,6 @@ public class AdBannerbottom:MonoBehaviour
 
     void OnDestroy()
     {
-        bannerView2.Destroy();
+        bannerView.Destroy();
     }
 }
