@@ -40,7 +40,7 @@ public class AdScriptinterstitial : MonoBehaviour {
 
         this.interstitial = new InterstitialAd(adUnitId);
         AdRequest request = new AdRequest.Builder()
-                .AddTestDevice("SIMULATOR")
+                .AddTestDevice(AdRequest.TestDeviceSimulator)
                 .AddTestDevice("TEST_DEVICE_ID")
                 .Build();
         interstitial.OnAdClosed += Interstitial_OnAdClosed;
