@@ -37,7 +37,6 @@ public class AdScriptinterstitial : MonoBehaviour {
     {
         string adUnitId = "ca-app-pub-0000000000000000/0000000000";
         // Instantiate an interstitial.
-
         this.interstitial = new InterstitialAd(adUnitId);
         AdRequest request = new AdRequest.Builder()
                 .AddTestDevice(AdRequest.TestDeviceSimulator)
